@@ -518,7 +518,11 @@ namespace DSCTool
         //--------------------------------------------------------------
         private void SetSize()
         {
-            // Each control copies the size of the panel that holds it.
+            // Each control copies the size of the panel that holds it. Resize can come before Load
+            // has created the controls (Mono's font scaling in InitializeComponent), so it waits.
+            if((resultsGraph == null) || (dataGraph == null))
+                return;
+
             resultsGraph.Size = panelChart.Size;
             dataGraph.Size = panelChart2.Size;
         }
