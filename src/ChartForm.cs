@@ -695,6 +695,8 @@ namespace DSCTool
             dataGraph.GraphPane.YAxis.Scale.Min = lowLimit;
             dataGraph.GraphPane.YAxis.Scale.MaxAuto = false;
             dataGraph.GraphPane.YAxis.Scale.Max = highLimit;
+            // The held points are judged again against the new band.
+            checkDataPointOutsideLimits();
 
             // display changes
             dataGraph.AxisChange();

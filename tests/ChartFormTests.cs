@@ -166,6 +166,26 @@ namespace DSCTool.Tests
         }
 
         [Fact]
+        public void ALimitChangeJudgesEveryHeldPointAgain()
+        {
+            form.addDataChartValue(20, DateTime.Now);
+            form.addDataChartValue(3, DateTime.Now);
+            Assert.Equal(Green.ToArgb(), Panel.ToArgb());
+
+            TypeLimit("10");
+            Assert.Equal(Color.Red.ToArgb(), Panel.ToArgb());
+            TypeLimit("25");
+            Assert.Equal(Green.ToArgb(), Panel.ToArgb());
+
+            // Adding judges only the newest point; Set judges again all that is held.
+            form.addDataChartValue(30, DateTime.Now);
+            form.addDataChartValue(3, DateTime.Now);
+            Assert.Equal(Green.ToArgb(), Panel.ToArgb());
+            Find<Button>("btnSet").PerformClick();
+            Assert.Equal(Color.Red.ToArgb(), Panel.ToArgb());
+        }
+
+        [Fact]
         public void UpdateLabelsRenamesLegendAxesAndBottomTitle()
         {
             Find<TextBox>("tbCurve1").Text = "Weight";
