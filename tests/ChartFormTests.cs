@@ -1,7 +1,7 @@
 /*
  * Drives the real ChartForm as its caller and its user do: the public calls, and the form's own
- * controls found by name for typing, clicking and reading the limit panel. WinForms runs one test
- * at a time.
+ * controls found by name for typing, clicking and reading the limit panel. The tests run one at a
+ * time, as WinForms needs.
  */
 using System;
 using System.Drawing;
@@ -126,7 +126,7 @@ namespace DSCTool.Tests
         }
 
         [Fact]
-        public void TypingOrSetChangesTheLimitAndTheBottomScale()
+        public void TypingChangesTheLimitAndTheBottomScale()
         {
             TypeLimit("20");
             Assert.Equal(20.0, form.getChartHighLimit());
