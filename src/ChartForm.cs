@@ -687,9 +687,9 @@ namespace DSCTool
 
         private void newChartLimits(double newHighLimit)
         {
-            // Recomputes both bounds from one value, so the band stays symmetric, then fixes the
-            // bottom Y scale to it.
-            highLimit = newHighLimit;
+            // Recomputes both bounds from the size of one value, so the band stays symmetric and
+            // "-20" gives the same band as "20", then fixes the bottom Y scale to it.
+            highLimit = Math.Abs(newHighLimit);
             lowLimit = -highLimit;
             dataGraph.GraphPane.YAxis.Scale.MinAuto = false;
             dataGraph.GraphPane.YAxis.Scale.Min = lowLimit;

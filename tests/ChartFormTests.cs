@@ -137,6 +137,12 @@ namespace DSCTool.Tests
             Assert.Equal(7.5, form.getChartHighLimit());
             form.addDataChartValue(8, DateTime.Now);
             Assert.Equal(Color.Red.ToArgb(), Panel.ToArgb());
+
+            // A negative number gives the same band as its size.
+            TypeLimit("-20");
+            Assert.Equal(-20.0, Bottom.YAxis.Scale.Min);
+            Assert.Equal(20.0, Bottom.YAxis.Scale.Max);
+            Assert.Equal(Green.ToArgb(), Panel.ToArgb());
         }
 
         [Fact]
