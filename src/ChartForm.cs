@@ -519,7 +519,8 @@ namespace DSCTool
         private void SetSize()
         {
             // Each control copies the size of the panel that holds it. Resize can come before Load
-            // has created the controls (Mono's font scaling in InitializeComponent), so it waits.
+            // has created the controls (Mono's font scaling in InitializeComponent); it does
+            // nothing then, and Load sizes them once they exist.
             if((resultsGraph == null) || (dataGraph == null))
                 return;
 
