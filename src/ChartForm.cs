@@ -88,7 +88,7 @@ namespace DSCTool
         public void updateFormTitle(string prependFormTitle)
         {
             // Only the prefix changes, and the captured designer title stays as the suffix.
-            this.Text = prependFormTitle + currentFormTitle + "";
+            this.Text = prependFormTitle + currentFormTitle;
         }
         //--------------------------------------------------------------
         private void initCharts()
@@ -264,7 +264,7 @@ namespace DSCTool
         public void resetCharts(DateTime startingTime, string prependTitle)
         {
             // Updates the title prefix and then does the same reset as the one-argument overload.
-            this.Text = prependTitle + currentFormTitle + ""; // add prepend text, plus context space
+            this.Text = prependTitle + currentFormTitle; // add prepend text, plus context space
             resetCharts(startingTime);
         }
         //--------------------------------------------------------------
