@@ -162,7 +162,7 @@ namespace DSCTool
 
             yAxis3.Scale.FontSpec.FontColor = axisColor;
             yAxis3.Title.FontSpec.FontColor = axisColor;
-            yAxis3.Color = System.Drawing.Color.Green;
+            yAxis3.Color = Color.Green;
             yAxis3.MajorTic.IsInside = false;
             yAxis3.MinorTic.IsInside = false;
             yAxis3.MajorTic.IsOpposite = false;
